@@ -72,7 +72,7 @@ namespace XamTreeProblem
             // visible; otherwise the click is treated as a click on the grid itself.
             if (recs.Count > 0 && recs.FindAll(drp => drp.Visibility == Visibility.Visible).Count > 0)
             {
-                var rec = recs[0];
+                var rec = recs.Find(drp => drp.Visibility == Visibility.Visible);
                 // Selecting the record gives visual feedback that the menu refers to the row under
                 // the mouse, not to an earlier selection.
                 rec.IsSelected = true;
