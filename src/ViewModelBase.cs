@@ -29,8 +29,7 @@ namespace XamTreeProblem
             {
                 // The event arguments are created only when at least one handler is subscribed, so
                 // raising an unobserved change allocates nothing.
-                var e = new PropertyChangedEventArgs(propertyName);
-                handler(this, e);
+                handler(this, new PropertyChangedEventArgs(propertyName));
             }
         }
         #endregion
